@@ -435,6 +435,7 @@ namespace SolvoRio.UpdateManager.SystemUpdate
                     {
                         MessageBox.Show(strMsgBuffer, "RA Update Manager", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         e.Cancel = true;
+                        return;
                     }
                 }
 
