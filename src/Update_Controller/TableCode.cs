@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 
 using SolvoRio.UpdateManager.Webservice_Controller.Classes;
 
@@ -21,14 +20,9 @@ namespace SolvoRio.UpdateManager.Update_Controller
                 new Download().Download_File(sAppl_ID, sDwl_Filename, sDownloadDir + sComponent_Name);
                 return true;
             }
-            catch (WebException ex)
-            {
-                sError = Download.Reason(ex);
-                return false;
-            }
             catch (Exception ex)
             {
-                sError = ex.Message;
+                sError = Download.Reason(ex);
                 return false;
             }
         }

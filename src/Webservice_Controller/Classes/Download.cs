@@ -25,7 +25,7 @@ namespace SolvoRio.UpdateManager.Webservice_Controller.Classes
                     + "&serial=" + Uri.EscapeDataString(Global_Setting.Para.SerialNo));
                 return true;
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 sMsg = Reason(ex);
                 return false;
@@ -46,7 +46,7 @@ namespace SolvoRio.UpdateManager.Webservice_Controller.Classes
             }
             catch (Exception ex)
             {
-                sMsg = (ex is WebException) ? Reason((WebException)ex) : ex.Message;
+                sMsg = Reason(ex);
                 return false;
             }
         }
@@ -70,11 +70,13 @@ namespace SolvoRio.UpdateManager.Webservice_Controller.Classes
         }
 
         //the server's own words where it answered, else why it could not be reached
-        public static string Reason(WebException ex)
+        public static string Reason(Exception ex)
         {
-            if (ex.Response != null)
+            WebException webEx = ex as WebException;
+
+            if (webEx != null && webEx.Response != null)
             {
-                using (StreamReader reader = new StreamReader(ex.Response.GetResponseStream()))
+                using (StreamReader reader = new StreamReader(webEx.Response.GetResponseStream()))
                 {
                     string sBody = reader.ReadToEnd();
                     if (sBody != "") return sBody;
