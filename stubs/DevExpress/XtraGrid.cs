@@ -32,6 +32,11 @@ namespace DevExpress.XtraGrid
             Grid.MultiSelect = false;
             Grid.CurrentCellDirtyStateChanged += (s, e) => CommitCheck(false);
             Grid.CellContentClick += (s, e) => CommitCheck(true);
+            Grid.CellValueChanged += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                    (Grid.Rows[e.RowIndex].DataBoundItem as DataRowView)?.EndEdit();
+            };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Controls.Add(Grid);
         }

@@ -124,12 +124,13 @@ namespace SolvoRio.UpdateManager.Tests
             CheckUpdate();
             Control updateNow = Get<Control>("butUpdateNow");
 
+            Find<Button>(Get<Control>("navBarUpdate"), b => b.Text == "Details").PerformClick();
             CloseMessageBoxes();
-            foreach (DataRow row in UpdateList.Rows) row["SELECT"] = false;
+            Tick(name => false);
             Click(updateNow, () => MessageBoxes == 1);
             Assert.True(updateNow.Enabled);
 
-            foreach (DataRow row in UpdateList.Rows) row["SELECT"] = (string)row["COMPONENT_NAME"] != "Kept.dll";
+            Tick(name => name != "Kept.dll");
             File.Delete(Path.Combine(repo, "Gone.dll"));
             Click(updateNow, () => Status == "Update Process ended.");
 

@@ -135,6 +135,15 @@ namespace SolvoRio.UpdateManager.Tests
             get { return (DataTable)Get<DevExpress.XtraGrid.GridControl>("gridUpdateList").DataSource; }
         }
 
+        // ticks the Details list's check box of each component that is chosen, unticks the others
+        protected void Tick(Func<string, bool> chosen)
+        {
+            foreach (DataGridViewRow row in Find<DataGridView>(Get<Control>("gridUpdateList"), g => true).Rows)
+            {
+                row.Cells[0].Value = chosen((string)((DataRowView)row.DataBoundItem)["COMPONENT_NAME"]);
+            }
+        }
+
         // closes each message box the program shows, counting them
         protected void CloseMessageBoxes()
         {
