@@ -32,6 +32,7 @@ namespace DevExpress.XtraGrid
             Grid.MultiSelect = false;
             Grid.CurrentCellDirtyStateChanged += (s, e) => CommitCheck(false);
             Grid.CellContentClick += (s, e) => CommitCheck(true);
+            // a ticked check box's value goes straight into its DataRow
             Grid.CellValueChanged += (s, e) =>
             {
                 if (e.RowIndex >= 0 && Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
@@ -97,12 +98,10 @@ namespace DevExpress.XtraGrid
 
         private void CommitCheck(bool endEdit)
         {
-            // Write a ticked check box straight into its DataRow (Mono toggles without marking the cell dirty).
+            // Commit a ticked check box at once (Mono toggles without marking the cell dirty); CellValueChanged then ends the row edit.
             if (!(Grid.CurrentCell is DataGridViewCheckBoxCell)) return;
             if (endEdit && Grid.IsCurrentCellInEditMode) Grid.EndEdit();
             else if (!endEdit && Grid.IsCurrentCellDirty) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            else return;
-            (Grid.CurrentRow?.DataBoundItem as DataRowView)?.EndEdit();
         }
     }
 }
