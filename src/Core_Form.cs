@@ -15,6 +15,7 @@ namespace SolvoRio.UpdateManager.SystemUpdate
         private delegate void SetControlEnabledDelegate(bool bCheck, bool bUpdateNow, bool bNextButton, bool runningBar);
         private delegate void SetStatusLabelDelegate(string sStatus);
         private delegate void UpdateGridListDelegate();
+        private delegate int CompareVersionDelegate();
 
 
 
@@ -346,7 +347,7 @@ namespace SolvoRio.UpdateManager.SystemUpdate
                     {
                         if (Assign_Selected_Info() == false)
                         {
-                            RA_Update_Wizard.SelectedPageIndex = 1;
+                            e.Handled = true;
                         }
                     }
 
@@ -461,7 +462,7 @@ namespace SolvoRio.UpdateManager.SystemUpdate
                     }
                     else
                     {
-                        if (Compare_Version() == 0)
+                        if ((int)this.Invoke(new CompareVersionDelegate(Compare_Version)) == 0)
                         {
                             iTotalRecord = 0;
 
@@ -630,6 +631,8 @@ namespace SolvoRio.UpdateManager.SystemUpdate
                     iCounter++;
                 }
 
+                if (bProceed == false) continue;
+
                 DataRow dNewRow = DBDataset_UpdateList.Tables[TableInfo.Update_List].NewRow();
 
                 //defaulting it to true first, no necessary to update for the mean time
@@ -721,53 +724,57 @@ namespace SolvoRio.UpdateManager.SystemUpdate
             int RowNumber = (int)e.Argument;
             BackgroundWorker worker = sender as BackgroundWorker;
 
-            InProgress = true;
-
-            Object[] oArgs;
-            string sMsg = "";
-            string sError = "";
-
-            string Component_Name = DBDataset_UpdateList.Tables[TableInfo.Update_List].Rows[RowNumber][TableInfo.Fieldname.Component_Name].ToString();
-            string Dwl_Filename = DBDataset_UpdateList.Tables[TableInfo.Update_List].Rows[RowNumber][TableInfo.Fieldname.Download_Filename].ToString();
-
-            iTotalRecord = 0;
-
-            try
+            //one component at a time: the workers share the update list and the system's folders
+            lock (DBDataset_UpdateList)
             {
-                sMsg = "Downloading...";
-                Object[] setArgs = { "STATUS", sMsg, RowNumber };
-                this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs);
+                InProgress = true;
 
-                TableCode DBTable = new TableCode();
+                Object[] oArgs;
+                string sMsg = "";
+                string sError = "";
 
-                //download package                
-                if (DBTable.BeginSystemUpdateProcess(Component_Name, Dwl_Filename, SelectedSystem.Appl_ID, ref sError) == false)
+                string Component_Name = DBDataset_UpdateList.Tables[TableInfo.Update_List].Rows[RowNumber][TableInfo.Fieldname.Component_Name].ToString();
+                string Dwl_Filename = DBDataset_UpdateList.Tables[TableInfo.Update_List].Rows[RowNumber][TableInfo.Fieldname.Download_Filename].ToString();
+
+                iTotalRecord = 0;
+
+                try
                 {
-                    sMsg = "Download Process failed." + sError;
-                    Object[] setArgs1 = { "STATUS", sMsg, RowNumber };
-                    this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs1);
-                    e.Cancel = true;
-                    return;
-                }
+                    sMsg = "Downloading...";
+                    Object[] setArgs = { "STATUS", sMsg, RowNumber };
+                    this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs);
 
-                if (DBTable.BeginUpdateLocalProcess(Component_Name, SelectedSystem.Appl_Path, SelectedSystem.Win32_Reg, ref sError) == false)
-                {
-                    sMsg = "Update Local Process failed." + sError;
-                    Object[] setArgs1 = { "STATUS", sMsg, RowNumber };
-                    this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs1);
-                    e.Cancel = true;
-                    return;
-                }
+                    TableCode DBTable = new TableCode();
 
-                sMsg = "Completed." + sError;
-                Object[] setArgs2 = { "STATUS", sMsg, RowNumber };
-                this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs2);
+                    //download package                
+                    if (DBTable.BeginSystemUpdateProcess(Component_Name, Dwl_Filename, SelectedSystem.Appl_ID, ref sError) == false)
+                    {
+                        sMsg = "Download Process failed." + sError;
+                        Object[] setArgs1 = { "STATUS", sMsg, RowNumber };
+                        this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs1);
+                        e.Cancel = true;
+                        return;
+                    }
+
+                    if (DBTable.BeginUpdateLocalProcess(Component_Name, SelectedSystem.Appl_Path, SelectedSystem.Win32_Reg, ref sError) == false)
+                    {
+                        sMsg = "Update Local Process failed." + sError;
+                        Object[] setArgs1 = { "STATUS", sMsg, RowNumber };
+                        this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs1);
+                        e.Cancel = true;
+                        return;
+                    }
+
+                    sMsg = "Completed." + sError;
+                    Object[] setArgs2 = { "STATUS", sMsg, RowNumber };
+                    this.Invoke(new SetStatusDelegate(this.SetStatus), setArgs2);
                 
-            }
-            catch (Exception ex)
-            {
-                e.Cancel = true;
-                MessageBox.Show(ex.Source + "\n" + ex.Message, "Do Work - Row " + RowNumber.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                catch (Exception ex)
+                {
+                    e.Cancel = true;
+                    MessageBox.Show(ex.Source + "\n" + ex.Message, "Do Work - Row " + RowNumber.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 

@@ -28,6 +28,7 @@ namespace DevExpress.XtraWizard
     {
         public WizardCommandButtonClickEventArgs(BaseWizardPage page) { Page = page; }
         public BaseWizardPage Page { get; }
+        public bool Handled { get; set; }
     }
 
     public delegate void WizardCommandButtonClickEventHandler(object sender, WizardCommandButtonClickEventArgs e);
@@ -76,7 +77,7 @@ namespace DevExpress.XtraWizard
         private readonly Label title = new Label();
         private readonly Panel footer = new Panel();
         private readonly Button back = new Button(), next = new Button(), finish = new Button(), cancel = new Button();
-        private int selected, setCount;
+        private int selected;
 
         public WizardControl()
         {
@@ -137,7 +138,6 @@ namespace DevExpress.XtraWizard
             get { return selected; }
             set
             {
-                setCount++;
                 if (value == selected || value < 0 || value >= Pages.Count) return;
                 BaseWizardPage prev = SelectedPage;
                 selected = value;
@@ -155,9 +155,9 @@ namespace DevExpress.XtraWizard
 
         private void DoNext()
         {
-            int before = setCount;
-            NextClick?.Invoke(this, new WizardCommandButtonClickEventArgs(SelectedPage));
-            if (setCount == before) SelectedPageIndex = selected + 1;
+            WizardCommandButtonClickEventArgs args = new WizardCommandButtonClickEventArgs(SelectedPage);
+            NextClick?.Invoke(this, args);
+            if (!args.Handled) SelectedPageIndex = selected + 1;
         }
 
         internal void UpdateView()

@@ -1,7 +1,9 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SolvoRio.UpdateManager.Application_Setting;
@@ -77,8 +79,13 @@ namespace SolvoRio.UpdateManager.Tests
             Component(Path.Combine(Work, "sys1", "Comp.dll"), "1.0.0.0", "old");
             Component(Path.Combine(Work, "repo", "SYS1", "Comp.dll"), "2.0.0.0", "Fixes the totals");
             Component(Path.Combine(Work, "repo", "SYS1", "New.dll"), "1.2.3.4", "Export module");
+            Component(Path.Combine(Work, "sys1", "Same.dll"), "1.0.0.0", "");
+            Component(Path.Combine(Work, "repo", "SYS1", "Same.dll"), "1.0.0.0", "");
             StartServer();
             OpenUpdatePage(0);
+            Get<CheckEdit>("chkForce").Checked = false;
+            int noteThread = 0;
+            Get<TextBox>("txtRelease").TextChanged += (s, e) => noteThread = Thread.CurrentThread.ManagedThreadId;
 
             CheckUpdate();
 
@@ -87,6 +94,7 @@ namespace SolvoRio.UpdateManager.Tests
             Assert.Equal(new[] { "Comp.dll 3 KB 1.0.0.0 2.0.0.0 Fixes the totals", "New.dll 3 KB New 1.2.3.4 Export module" },
                 UpdateList.Rows.Cast<DataRow>().OrderBy(r => r["COMPONENT_NAME"])
                     .Select(r => r["COMPONENT_NAME"] + " " + r["FILESIZE"] + " " + r["LOCAL_VERSION"] + " " + r["SERVER_VERSION"] + " " + r["RELEASE_NOTE"]));
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, noteThread);
         }
 
         [Fact]
@@ -132,6 +140,8 @@ namespace SolvoRio.UpdateManager.Tests
 
             Tick(name => name != "Kept.dll");
             File.Delete(Path.Combine(repo, "Gone.dll"));
+            int running = 0, mostRunning = 0;
+            UpdateList.ColumnChanged += (s, e) => mostRunning = Math.Max(mostRunning, running += e.Column.ColumnName != "STATUS" ? 0 : "Downloading...".Equals(e.ProposedValue) ? 1 : -1);
             Click(updateNow, () => Status == "Update Process ended.");
 
             Assert.Equal(new[] { "Comp.dll Completed.", "Gone.dll Download Process failed.No such component: Gone.dll" },
@@ -142,6 +152,7 @@ namespace SolvoRio.UpdateManager.Tests
             Assert.False(File.Exists(Path.Combine(sys1, "Gone.dll")));
             Assert.Contains("/s " + sys1 + "\\Comp.dll", File.ReadAllText(Path.Combine(Work, "regsvr32.log")));
             Assert.Equal(2, Get<ProgressBarControl>("progressBar").Position);
+            Assert.Equal(1, mostRunning);
             Assert.True(Button("Next >").Enabled);
         }
 
