@@ -795,8 +795,8 @@ namespace SolvoRio.UpdateManager.SystemUpdate
 
         private void SetStatus(string FieldName, string sMsg, int ProcessRow)
         {
-            bandedGridView1.SetRowCellValue(ProcessRow, FieldName, sMsg);
-            bandedGridView1.RefreshRow(ProcessRow);
+            bandedGridView1.SetRowCellValue(bandedGridView1.GetRowHandle(ProcessRow), FieldName, sMsg);
+            bandedGridView1.RefreshRow(bandedGridView1.GetRowHandle(ProcessRow));
         }
 
         private void RA_Update_Wizard_FinishClick(object sender, CancelEventArgs e)

@@ -153,6 +153,16 @@ namespace DevExpress.XtraGrid.Views.Base
             return (row?.DataBoundItem as DataRowView)?.Row;
         }
 
+        // the visible position of the data source's row (the grid's sort orders the rows it shows)
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            DataView view = GridControl?.BoundView;
+            if (view == null || dataSourceIndex < 0 || dataSourceIndex >= view.Table.Rows.Count) return -1;
+            for (int i = 0; i < view.Count; i++)
+                if (view[i].Row == view.Table.Rows[dataSourceIndex]) return i;
+            return -1;
+        }
+
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             DataView view = GridControl?.BoundView;

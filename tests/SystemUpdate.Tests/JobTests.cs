@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -140,6 +141,9 @@ namespace SolvoRio.UpdateManager.Tests
 
             Tick(name => name != "Kept.dll");
             File.Delete(Path.Combine(repo, "Gone.dll"));
+            DataGridView details = Find<DataGridView>(Get<Control>("gridUpdateList"), g => true);
+            bool goneFirst = UpdateList.Rows.Cast<DataRow>().Select(r => r["COMPONENT_NAME"]).First(n => !n.Equals("Kept.dll")).Equals("Gone.dll");
+            details.Sort(details.Columns[1], goneFirst ? ListSortDirection.Ascending : ListSortDirection.Descending);
             int running = 0, mostRunning = 0;
             UpdateList.ColumnChanged += (s, e) => mostRunning = Math.Max(mostRunning, running += e.Column.ColumnName != "STATUS" ? 0 : "Downloading...".Equals(e.ProposedValue) ? 1 : -1);
             Click(updateNow, () => Status == "Update Process ended.");
