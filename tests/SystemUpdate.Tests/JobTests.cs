@@ -84,6 +84,7 @@ namespace SolvoRio.UpdateManager.Tests
             Component(Path.Combine(Work, "repo", "SYS1", "Same.dll"), "1.0.0.0", "");
             StartServer();
             OpenUpdatePage(0);
+            // with the hidden Force Update box off, only the newer components are listed, and on the UI thread
             Get<CheckEdit>("chkForce").Checked = false;
             int noteThread = 0;
             Get<TextBox>("txtRelease").TextChanged += (s, e) => noteThread = Thread.CurrentThread.ManagedThreadId;
@@ -141,6 +142,7 @@ namespace SolvoRio.UpdateManager.Tests
 
             Tick(name => name != "Kept.dll");
             File.Delete(Path.Combine(repo, "Gone.dll"));
+            // the Details list sorted against the server's order; each status still lands on its own row, one download at a time
             DataGridView details = Find<DataGridView>(Get<Control>("gridUpdateList"), g => true);
             bool goneFirst = UpdateList.Rows.Cast<DataRow>().Select(r => r["COMPONENT_NAME"]).First(n => !n.Equals("Kept.dll")).Equals("Gone.dll");
             details.Sort(details.Columns[1], goneFirst ? ListSortDirection.Ascending : ListSortDirection.Descending);
