@@ -795,8 +795,10 @@ namespace SolvoRio.UpdateManager.SystemUpdate
 
         private void SetStatus(string FieldName, string sMsg, int ProcessRow)
         {
-            bandedGridView1.SetRowCellValue(bandedGridView1.GetRowHandle(ProcessRow), FieldName, sMsg);
-            bandedGridView1.RefreshRow(bandedGridView1.GetRowHandle(ProcessRow));
+            int RowHandle = bandedGridView1.GetRowHandle(ProcessRow);
+
+            bandedGridView1.SetRowCellValue(RowHandle, FieldName, sMsg);
+            bandedGridView1.RefreshRow(RowHandle);
         }
 
         private void RA_Update_Wizard_FinishClick(object sender, CancelEventArgs e)
