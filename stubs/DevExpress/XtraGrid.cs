@@ -158,8 +158,9 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             DataView view = GridControl?.BoundView;
             if (view == null || dataSourceIndex < 0 || dataSourceIndex >= view.Table.Rows.Count) return -1;
+            DataRow row = view.Table.Rows[dataSourceIndex];
             for (int i = 0; i < view.Count; i++)
-                if (view[i].Row == view.Table.Rows[dataSourceIndex]) return i;
+                if (view[i].Row == row) return i;
             return -1;
         }
 
