@@ -165,7 +165,7 @@ namespace SolvoRio.UpdateManager.SystemUpdate
 
             if (Global_Setting.Para.Application_Mode == "S")
             {
-                string sConfigStatus = Initialize_Configuration().ToString();
+                string sConfigStatus = Initialize_Configuration();
 
                 if (sConfigStatus == "")
                 {
@@ -224,7 +224,7 @@ namespace SolvoRio.UpdateManager.SystemUpdate
         private void ListSystem_fromID()
         {
             SelectedSystem.Appl_ID = Global_Setting.Para.Selected_Appl_ID;
-            SelectedSystem.Appl_Path = Application.StartupPath.ToString();
+            SelectedSystem.Appl_Path = Application.StartupPath;
                         
             PresetPara.Get_Appl_Info(ref SelectedSystem);
         }
@@ -403,7 +403,6 @@ namespace SolvoRio.UpdateManager.SystemUpdate
         private void Check_Update(object sender, DoWorkEventArgs e)
         {
             int RowNumber = (int)e.Argument;
-            BackgroundWorker worker = sender as BackgroundWorker;
 
             InProgress = true;
 
@@ -543,10 +542,10 @@ namespace SolvoRio.UpdateManager.SystemUpdate
 
             string sError = "";
 
-            string snew_Version1 = "";
-            string snew_Version2 = "";
-            string snew_Version3 = "";
-            string snew_Version4 = "";
+            string sold_Version1 = "";
+            string sold_Version2 = "";
+            string sold_Version3 = "";
+            string sold_Version4 = "";
 
             int new_Version1 = 0;
             int new_Version2 = 0;
@@ -576,11 +575,11 @@ namespace SolvoRio.UpdateManager.SystemUpdate
                 if (File.Exists(SelectedSystem.Appl_Path + "\\" + dr[TableInfo.Fieldname.Component_Name].ToString()))
                 {
                     //retrieve local dll version
-                    ClientInfo.GetFileVersion(SelectedSystem.Appl_Path + "\\" + dr[TableInfo.Fieldname.Component_Name].ToString(), ref snew_Version1, ref snew_Version2, ref snew_Version3, ref snew_Version4, ref sError);                    
-                    old_Version1 = Convert.ToInt32(snew_Version1);
-                    old_Version2 = Convert.ToInt32(snew_Version2);
-                    old_Version3 = Convert.ToInt32(snew_Version3);
-                    old_Version4 = Convert.ToInt32(snew_Version4);
+                    ClientInfo.GetFileVersion(SelectedSystem.Appl_Path + "\\" + dr[TableInfo.Fieldname.Component_Name].ToString(), ref sold_Version1, ref sold_Version2, ref sold_Version3, ref sold_Version4, ref sError);                    
+                    old_Version1 = Convert.ToInt32(sold_Version1);
+                    old_Version2 = Convert.ToInt32(sold_Version2);
+                    old_Version3 = Convert.ToInt32(sold_Version3);
+                    old_Version4 = Convert.ToInt32(sold_Version4);
 
                     if (chkForce.Checked)
                     {
@@ -722,14 +721,12 @@ namespace SolvoRio.UpdateManager.SystemUpdate
         private void Download_Update(object sender, DoWorkEventArgs e)
         {
             int RowNumber = (int)e.Argument;
-            BackgroundWorker worker = sender as BackgroundWorker;
 
             //one component at a time: the workers share the update list and the system's folders
             lock (DBDataset_UpdateList)
             {
                 InProgress = true;
 
-                Object[] oArgs;
                 string sMsg = "";
                 string sError = "";
 
