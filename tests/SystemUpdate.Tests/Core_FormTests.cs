@@ -13,7 +13,7 @@ using Xunit;
 
 namespace SolvoRio.UpdateManager.Tests
 {
-    public class JobTests : Wizard
+    public class Core_FormTests : Wizard
     {
         [Fact]
         public void Welcome_waits_for_I_Agree_and_Exit_closes_the_program()
